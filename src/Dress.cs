@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Dress item type; lockObject is a public reference set from outside.
+/// </summary>
+public class Dress : BaseItem {
+
+	public GameObject lockObject;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds nothing to BaseItem; it is a distinct type only.
+/// </summary>
+public class Glasses : BaseItem {
+
+
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+/// <summary>
+/// Hair item type; lockObject is a public reference set from outside.
+/// </summary>
+public class Hair : BaseItem {
+
+	public GameObject lockObject;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+/// <summary>
+/// Lipstick item type; lockObject is a public reference set from outside.
+/// </summary>
+public class Lipstick : BaseItem {
+	public GameObject lockObject;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
