@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The MonoBehaviour that every menu derives from.
+/// </summary>
+public class BaseMenu : MonoBehaviour {
+}

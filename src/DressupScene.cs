@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class DressupScene : BaseMenu {
+	public static bool isScoreUpdate;
+}

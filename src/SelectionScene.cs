@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SelectionScene : BaseMenu {
+	public static UIAtlas selectedCharacter;
+	public static bool isScoreUpdate;
+}
