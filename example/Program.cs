@@ -9,15 +9,6 @@ public static class Program
 	static void Step(string what) { System.Console.WriteLine(); System.Console.WriteLine("== " + what); }
 	static void Show(string what) { System.Console.WriteLine("   > " + what); }
 
-	/// <summary>NGUI's touch on a tool: OnPress to the tool, then the press or release callback wired
-	/// to it in the scene.</summary>
-	static void Press(GameObject tool, bool pressed, System.Action callback)
-	{
-		tool.SendMessage("OnPress", pressed);
-		callback();
-		FrameLoop.Run(Time.deltaTime);
-	}
-
 	public static void Main()
 	{
 		PlayerPrefs.DeleteAll();
@@ -36,47 +27,24 @@ public static class Program
 		FrameLoop.Run(0.5f);
 
 		Step("Towel: rub the wet hair dry");
-		Press(salon.towel, true, scene.TowelPressCallBack);
-		Scenes.Rub(salon.towelTool, salon.mouth, 2);
-		foreach (GameObject wet in salon.towelTargets) Scenes.Rub(salon.towelTool, wet, 4);
-		Press(salon.towel, false, scene.TowelReleaseCallBack);
-		FrameLoop.Run(1.1f);
+		Scenes.UseTowel(salon);
 		Show("dry hair shown: " + scene.character_dry.activeSelf + ", towel's next button alpha " + salon.nextTowel.GetComponent<UISprite>().alpha);
 		scene.NextBtnCallBack(salon.towel, salon.dryer, salon.nextTowel);
 
 		Step("Dryer: blow each side");
-		Press(salon.dryer, true, scene.DryerPressCallBack);
-		foreach (GameObject side in salon.dryerTargets)
-		{
-			Scenes.Rub(salon.dryerTool, side, 5);
-			Show("dryer turned to " + salon.dryer.transform.eulerAngles + ", progress " + salon.progress.value.ToString("F2"));
-		}
-		FrameLoop.Run(5.1f);
-		Press(salon.dryer, false, scene.DryerReleaseCallBack);
-		FrameLoop.Run(1.1f);
+		Scenes.UseDryer(salon, side => Show("dryer turned to " + salon.dryer.transform.eulerAngles + ", progress " + salon.progress.value.ToString("F2")));
 		scene.NextBtnCallBack(salon.dryer, salon.comb, salon.nextDryer);
 		Show("comb hair shown: " + scene.character_comb.activeSelf);
 
 		Step("Comb: comb the hair smooth");
-		Press(salon.comb, true, scene.CombPressCallBack);
-		foreach (GameObject messy in salon.combTargets) Scenes.Rub(salon.combTool, messy, 4);
-		Show("sparkles on: " + scene.comb_hair_particles[0].activeSelf + ", cutting shown: " + scene.character_cutting.activeSelf);
-		Press(salon.comb, false, scene.CombReleaseCallBack);
-		FrameLoop.Run(1.1f);
-		Show("sparkles still emitting: " + scene.comb_hair_particles[0].particleEmitter.emit);
+		Scenes.UseComb(salon);
+		Show("sparkles on: " + scene.comb_hair_particles[0].activeSelf + ", still emitting: " + scene.comb_hair_particles[0].particleEmitter.emit + ", cutting shown: " + scene.character_cutting.activeSelf);
 		scene.NextBtnCallBack(salon.comb, salon.scissor, salon.nextComb);
 
 		Step("Scissor: three cuts");
-		Press(salon.scissor, true, scene.ScissorPressCallBack);
-		foreach (GameObject cut in salon.cuts)
-		{
-			Scenes.Rub(salon.scissorTool, cut, 1);
-			Show(cut.name + ": " + FallingHair() + " piece(s) of hair falling");
-		}
-		FrameLoop.Run(2.5f);
-		Show("after 2.5 s: " + FallingHair() + " piece(s) of hair left");
-		Press(salon.scissor, false, scene.ScissorReleaseCallBack);
-		FrameLoop.Run(1.1f);
+		Scenes.UseScissor(salon, cut => Show(cut.name + ": " + FallingHair() + " piece(s) of hair falling"));
+		FrameLoop.Run(1.5f);
+		Show("a little later: " + FallingHair() + " piece(s) of hair left");
 		scene.NextBtnCallBack(salon.scissor, salon.comb, salon.nextCutting);
 		FrameLoop.Run(0.1f);
 		Show("saved: isHairCoinsEnabled=" + PlayerPrefs.GetString("isHairCoinsEnabled") + ", CoinCollectValue=" + PlayerPrefs.GetInt("CoinCollectValue") + ", Scene_2=" + PlayerPrefs.GetString("Scene_2"));
@@ -92,38 +60,19 @@ public static class Program
 		return count;
 	}
 
-	static ParentalControl OpenGate(MenuManager menus)
-	{
-		GameManager.Instance.isPaused = true;
-		menus.PushMenu(GameManager.GameState.ParentalControl);
-		FrameLoop.Run(Time.deltaTime);
-		return (ParentalControl)Object.FindObjectOfType(typeof(ParentalControl));
-	}
-
-	static void Type(ParentalControl gate, string digits)
-	{
-		foreach (char digit in digits) gate.KeyPadButtonCallBack(Scenes.keypad[digit - '0']);
-	}
-
-	/// <summary>The parent reads the question and types its answer.</summary>
-	static string Answer(ParentalControl gate)
-	{
-		return gate.answers[System.Array.IndexOf(gate.expressions, gate.expression_lb.text)];
-	}
-
 	static void PlayParentalGateAndStore(MenuManager menus)
 	{
 		Step("Parental gate from the level selection's store button: a wrong answer");
-		ParentalControl gate = OpenGate(menus);
-		Type(gate, "9999");
+		ParentalControl gate = Scenes.OpenGate(menus);
+		Scenes.Type(gate, "9999");
 		Show("question " + gate.expression_lb.text + ", typed " + gate.lb.text);
 		gate.CheckAnswerStore();
 		FrameLoop.Run(1.1f);
 		Show("failed shown, gate closed: " + (Object.FindObjectOfType(typeof(ParentalControl)) == null) + ", paused " + GameManager.Instance.isPaused);
 
 		Step("Parental gate again: the right answer");
-		gate = OpenGate(menus);
-		Type(gate, Answer(gate));
+		gate = Scenes.OpenGate(menus);
+		Scenes.Type(gate, Scenes.Answer(gate));
 		Show("question " + gate.expression_lb.text + ", typed " + gate.lb.text);
 		gate.CheckAnswerStore();
 		FrameLoop.Run(1.1f);
@@ -137,7 +86,134 @@ public static class Program
 		Show("score " + before + " -> " + GameManager.Instance.player.score + ", isMakeUpSceneUnlocked=" + PlayerPrefs.GetString("isMakeUpSceneUnlocked") + ", store closed: " + (Object.FindObjectOfType(typeof(Store)) == null));
 	}
 
+	static T OpenThroughGate<T>(MenuManager menus, bool store) where T : BaseMenu
+	{
+		ParentalControl gate = Scenes.OpenGate(menus);
+		Scenes.Type(gate, Scenes.Answer(gate));
+		if (store) gate.CheckAnswerStore(); else gate.CheckAnswerMiniStore();
+		FrameLoop.Run(1.1f);
+		return (T)Object.FindObjectOfType(typeof(T));
+	}
+
+	static void PlayStores(MenuManager menus)
+	{
+		Step("Store: a coin package (billing answers unpaid)");
+		int score = GameManager.Instance.player.score;
+		OpenThroughGate<Store>(menus, true).BuyCoinsPackageThreeBtnCallBack();
+		FrameLoop.Run(1.1f);
+		Show("score unchanged: " + (GameManager.Instance.player.score == score));
+
+		Step("Store: buy the makeup scene");
+		OpenThroughGate<Store>(menus, true).BuyMackUpSceneBtnCallBack();
+		FrameLoop.Run(1.1f);
+		Show("score " + GameManager.Instance.player.score + ", makeup scene to update its score: " + MakeupScene.isScoreUpdate);
+
+		Step("Ads, then the mini store's watch-video button with one video left");
+		AdsManager ads = Scenes.BuildAds();
+		FrameLoop.Run(Time.deltaTime);
+		PlayerPrefs.SetInt("VAIndex", 1);
+		MiniStore mini = OpenThroughGate<MiniStore>(menus, false);
+		Show("watch-video button shown: " + mini.watchAdBtn.activeSelf);
+		mini.WatchVideoAdCallBack();
+		FrameLoop.Run(1.1f);
+		ads.HideBannerAd();
+		Show("ads state " + AdsManager.gameState + " after " + AdsManager.lastGameState + ", mini store closed: " + (Object.FindObjectOfType(typeof(MiniStore)) == null));
+
+		Step("Mini makeup store: unlock the makeup");
+		menus.PushMenu(GameManager.GameState.MiniMakeUpStore);
+		FrameLoop.Run(Time.deltaTime);
+		((MiniMakeUpStore)Object.FindObjectOfType(typeof(MiniMakeUpStore))).UnlockMakeUpBtnCallBack();
+		FrameLoop.Run(1.1f);
+		Show("score " + GameManager.Instance.player.score + ", level selection open again: " + (Object.FindObjectOfType(typeof(LevelSelection)) != null));
+	}
+
 	static void PlayTheRest(MenuManager menus)
 	{
+		PlayStores(menus);
+
+		Step("Makeup: the blush is not selected, then the lipstick is rubbed on");
+		ToolScript blush;
+		ToolScript lipstick = Scenes.BuildMakeup(out blush);
+		MakeupScene makeup = (MakeupScene)lipstick.scene;
+		UISprite color = lipstick.FadeInItemsList[0].GetComponent<UISprite>();
+		FrameLoop.Run(Time.deltaTime);
+		Scenes.Rub(blush.gameObject, blush.intersectionItem, 5);
+		Show("cheek color alpha " + blush.FadeInItemsList[0].GetComponent<UISprite>().alpha);
+		makeup.ToolPressCallBack(lipstick);
+		Scenes.Rub(lipstick.gameObject, lipstick.intersectionItem, 8);
+		Show("lip color alpha " + color.alpha.ToString("F2") + ", progress " + makeup.prorgressBar.value.ToString("F2"));
+		Scenes.Rub(lipstick.gameObject, lipstick.intersectionItem, 15);
+		makeup.ToolReleaseCallBack();
+		Show("lip color alpha " + color.alpha + ", bare lips alpha " + lipstick.FadeOutItemsList[0].GetComponent<UISprite>().alpha + ", progress " + makeup.prorgressBar.value + ", still selected: " + makeup.CheckToolMode(lipstick));
+
+		Step("Tab windows: the eyes tab");
+		NavWindowController tab = Scenes.BuildTabs();
+		tab.gameObject.SendMessage("OnClick");
+		FrameLoop.Run(1.1f);
+		Show("eyes window at " + tab.activeWindow.transform.localPosition + ", sticks emitting: " + tab.sticks_particles[0].particleEmitter.emit);
+
+		Step("Exit popup: No, then Yes; the end screen's next button");
+		menus.PushMenu(GameManager.GameState.ExitPopUp);
+		FrameLoop.Run(Time.deltaTime);
+		Show("paused: " + GameManager.Instance.isPaused);
+		((ExitPopUp)Object.FindObjectOfType(typeof(ExitPopUp))).ExitPopUpNoBtnCallback();
+		Show("paused: " + GameManager.Instance.isPaused);
+		menus.PushMenu(GameManager.GameState.ExitPopUp);
+		FrameLoop.Run(Time.deltaTime);
+		((ExitPopUp)Object.FindObjectOfType(typeof(ExitPopUp))).ExitPopUpYesBtnCallback();
+		Scenes.Make<EndScreen>("EndScreen", null).NextButtonPressed();
+
+		Step("Privacy policy: first start, its button, its toggle, its link");
+		for (int start = 1; start <= 2; start++)
+		{
+			PrivacyPolicyController privacy = Scenes.BuildPrivacy();
+			FrameLoop.Run(Time.deltaTime);
+			Show("start " + start + ": policy shown " + privacy.privacyPolicy.activeSelf);
+			if (start == 1) continue;
+			privacy.PrivacyBtnCallBack();
+			privacy.DisablePrivacy();
+			Show("shown " + privacy.privacyPolicy.activeSelf + ", other buttons on: " + privacy.btn_disable[0].collider.enabled);
+			privacy.DisablePrivacy();
+			Show("shown " + privacy.privacyPolicy.activeSelf + ", other buttons on: " + privacy.btn_disable[0].collider.enabled);
+		}
+		Scenes.Make<PrivacyURL>("privacy_link", null).gameObject.SendMessage("OnClick");
+
+		Step("Cart: click, textures, depth");
+		CartAnimationController cart = Scenes.BuildCart();
+		cart.gameObject.SendMessage("OnClick");
+		Show("particles emitting: " + cart.cart_particle.particleEmitter.emit);
+		FrameLoop.Run(1.1f);
+		cart.ChangeCart1Texture();
+		cart.ChangedCartDepthForward();
+		UITexture texture = cart.GetComponent<UITexture>();
+		Show("particles emitting: " + cart.cart_particle.particleEmitter.emit + ", texture " + texture.mainTexture.name + ", depth " + texture.depth);
+
+		Step("Tween sequence and render queue");
+		TweenSequenceManager sequence = Scenes.Make<TweenSequenceManager>("celebration", null);
+		sequence.tweensList = new UITweener[] { Scenes.Disabled(sequence.gameObject.AddComponent<TweenScale>()), Scenes.Disabled(sequence.gameObject.AddComponent<TweenPosition>()) };
+		sequence.callbackName = "callbackTest";
+		SetRenderQueue queue = Scenes.Make<SetRenderQueue>("sparkles", null);
+		queue.renderQueue = 3100;
+		queue.gameObject.AddComponent<Renderer>().sharedMaterial = new Material("sparkle");
+		FrameLoop.Run(2.1f);
+		Show("sparkles drawn in queue " + queue.renderer.material.renderQueue);
+
+		Step("Item catalogs and image names");
+		foreach (Currency c in DataProvider.getCharactersData())
+			Show(c.kind + " " + c.itemNumber + ": locked " + c.isLocked + ", price " + c.price);
+		Show("necklaces " + DataProvider.getNecklaceData().Count + ", earrings " + DataProvider.getEarringData().Count);
+		Necklace necklace = Scenes.Make<Necklace>("necklace", null);
+		necklace.imageName = "4";
+		Show("necklace image " + necklace.getInGameImageName());
+
+		Step("Scene and state switch, voice-overs");
+		new NavigationManager().SwitchSceneAndState("DressUp", GameManager.GameState.Store);
+		Show("level " + Application.loadedLevelName + ", state " + GameManager.Instance.currentState);
+		SoundManager sounds = SoundManager.Instance;
+		sounds.PlayHairVoiceOvers();
+		sounds.PlayMakeupVoiceOvers();
+		sounds.PlayBeCareful();
+		sounds.PlayRelaxingSound();
+		sounds.PlayLooksBeautiful();
 	}
 }

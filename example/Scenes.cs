@@ -60,6 +60,75 @@ public static class Scenes
 		Touch(tool, target, "OnTriggerExit");
 	}
 
+	/// <summary>NGUI's touch on a tool: OnPress to the tool, then the press or release callback wired
+	/// to it in the scene.</summary>
+	public static void Press(GameObject tool, bool pressed, System.Action callback)
+	{
+		tool.SendMessage("OnPress", pressed);
+		callback();
+		FrameLoop.Run(Time.deltaTime);
+	}
+
+	/// <summary>One hair step: press the tool, rub each target, hold on for a while, release, and
+	/// give the next button time to show.</summary>
+	public static void UseTool(GameObject tool, GameObject collider, GameObject[] targets, int frames, float hold,
+		System.Action press, System.Action release, System.Action<GameObject> afterEach)
+	{
+		Press(tool, true, press);
+		foreach (GameObject target in targets)
+		{
+			Rub(collider, target, frames);
+			if (afterEach != null) afterEach(target);
+		}
+		FrameLoop.Run(hold);
+		Press(tool, false, release);
+		FrameLoop.Run(1.1f);
+	}
+
+	public static void UseTowel(HairSalon salon)
+	{
+		UseTool(salon.towel, salon.towelTool, new[] { salon.mouth, salon.towelTargets[0], salon.towelTargets[1] }, 4, 0f,
+			salon.scene.TowelPressCallBack, salon.scene.TowelReleaseCallBack, null);
+	}
+
+	public static void UseDryer(HairSalon salon, System.Action<GameObject> afterEach)
+	{
+		UseTool(salon.dryer, salon.dryerTool, salon.dryerTargets, 5, 5.1f,
+			salon.scene.DryerPressCallBack, salon.scene.DryerReleaseCallBack, afterEach);
+	}
+
+	public static void UseComb(HairSalon salon)
+	{
+		UseTool(salon.comb, salon.combTool, salon.combTargets, 4, 0f,
+			salon.scene.CombPressCallBack, salon.scene.CombReleaseCallBack, null);
+	}
+
+	public static void UseScissor(HairSalon salon, System.Action<GameObject> afterEach)
+	{
+		UseTool(salon.scissor, salon.scissorTool, salon.cuts, 1, 0f,
+			salon.scene.ScissorPressCallBack, salon.scene.ScissorReleaseCallBack, afterEach);
+	}
+
+	/// <summary>The level selection's store button: pauses and opens the parental gate.</summary>
+	public static ParentalControl OpenGate(MenuManager menus)
+	{
+		GameManager.Instance.isPaused = true;
+		menus.PushMenu(GameManager.GameState.ParentalControl);
+		FrameLoop.Run(Time.deltaTime);
+		return (ParentalControl)Object.FindObjectOfType(typeof(ParentalControl));
+	}
+
+	public static void Type(ParentalControl gate, string digits)
+	{
+		foreach (char digit in digits) gate.KeyPadButtonCallBack(keypad[digit - '0']);
+	}
+
+	/// <summary>The parent reads the question and types its answer.</summary>
+	public static string Answer(ParentalControl gate)
+	{
+		return gate.answers[System.Array.IndexOf(gate.expressions, gate.expression_lb.text)];
+	}
+
 	public static SoundManager BuildSounds()
 	{
 		SoundManager sounds = Make<SoundManager>("SoundManager", null);
@@ -157,6 +226,44 @@ public static class Scenes
 		LoggingAdNetwork ad = Make<LoggingAdNetwork>(name, null);
 		ad.configuration = new AdNetworkInfo { showThisAdAt = state };
 		return ad;
+	}
+
+	/// <summary>A tab button that brings its window in and sends the other one out.</summary>
+	public static NavWindowController BuildTabs()
+	{
+		NavWindowController tab = Make<NavWindowController>("tab_eyes", null);
+		tab.activeWindow = Make("window_eyes", null);
+		Disabled(tab.activeWindow.AddComponent<TweenPosition>()).to = new Vector3(0, 0, 0);
+		tab.activeWindow.GetComponent<TweenPosition>().from = new Vector3(0, -600, 0);
+		tab.activeWindow.transform.localPosition = new Vector3(0, -600, 0);
+		tab.deActiveWindow = new[] { Make("window_lips", null) };
+		Disabled(tab.deActiveWindow[0].AddComponent<TweenPosition>()).from = new Vector3(0, -600, 0);
+		tab.tools = new[] { Sprite("lipstick", null, 1f).gameObject };
+		Disabled(tab.tools[0].AddComponent<TweenAlpha>()).from = 0f;
+		tab.sticks_particles = new[] { Make<ParticleEmitter>("stick_sparkle", null).gameObject };
+		tab.sticks_particles[0].particleEmitter.emit = true;
+		tab.sticks_particles[0].AddComponent<AudioSource>().Play();
+		tab.pg_Bar = Make<UIProgressBar>("progress", null);
+		return tab;
+	}
+
+	public static PrivacyPolicyController BuildPrivacy()
+	{
+		PrivacyPolicyController privacy = Make<PrivacyPolicyController>("privacy", null);
+		privacy.privacyPolicy = Make("privacy_policy", null);
+		privacy.privacyPolicy.SetActive(false);
+		Disabled(privacy.privacyPolicy.AddComponent<TweenPosition>());
+		privacy.btn_disable = new[] { Target("play_button", null), Target("more_button", null) };
+		return privacy;
+	}
+
+	public static CartAnimationController BuildCart()
+	{
+		CartAnimationController cart = Make<CartAnimationController>("cart", null);
+		cart.gameObject.AddComponent<UITexture>().depth = 2;
+		cart.cart_particle = Make<ParticleEmitter>("cart_particle", null).gameObject;
+		cart.cart_particle.AddComponent<AudioSource>().clip = new AudioClip { name = "cart_bell" };
+		return cart;
 	}
 
 	public class HairSalon

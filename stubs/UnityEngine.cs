@@ -32,9 +32,18 @@ namespace UnityEngine
 
 		internal virtual void DestroyNow() { destroyed = true; }
 
+		static readonly List<Object> toDestroy = new List<Object>();
+
+		/// <summary>As in Unity, the object goes at the end of the current frame.</summary>
 		public static void Destroy(Object obj)
 		{
-			if (obj != null) obj.DestroyNow();
+			if (obj != null) toDestroy.Add(obj);
+		}
+
+		internal static void DestroyPending()
+		{
+			foreach (Object obj in toDestroy.ToArray()) obj.DestroyNow();
+			toDestroy.Clear();
 		}
 
 		/// <summary>Copies a GameObject with its children and components; a copy's fields that
@@ -165,6 +174,7 @@ namespace UnityEngine
 
 		internal override void DestroyNow()
 		{
+			if (destroyed) return;
 			base.DestroyNow();
 			scene.Remove(this);
 			foreach (Transform child in transform.children.ToArray()) child.gameObject.DestroyNow();
@@ -320,7 +330,7 @@ namespace UnityEngine
 	{
 		/// <summary>Runs frames for that many seconds. Each frame every enabled MonoBehaviour of every
 		/// active object gets Start once, before its first Update, then Update; then the Invoke calls
-		/// whose time has come run.</summary>
+		/// whose time has come run, and the objects destroyed in it go.</summary>
 		public static void Run(float seconds)
 		{
 			for (float end = Time.time + seconds - Time.deltaTime / 2; Time.time < end; )
@@ -340,6 +350,7 @@ namespace UnityEngine
 				foreach (MonoBehaviour b in running)
 					if (b.started && IsRunning(b)) GameObject.Call(b, "Update", null);
 				MonoBehaviour.RunDueInvokes();
+				Object.DestroyPending();
 			}
 		}
 
