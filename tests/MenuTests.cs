@@ -1,0 +1,176 @@
+using UnityEngine;
+using Xunit;
+
+public class MenuTests : SceneTest
+{
+	readonly MenuManager menus;
+
+	public MenuTests()
+	{
+		menus = Scenes.BuildMenus();
+	}
+
+	T Push<T>(GameManager.GameState state) where T : BaseMenu
+	{
+		menus.PushMenu(state);
+		FrameLoop.Run(Time.deltaTime);
+		return Find<T>();
+	}
+
+	ParentalControl Template()
+	{
+		return (ParentalControl)menus.menus[2];
+	}
+
+	[Fact]
+	public void TheGateTakesThreeDigitsClosesOnAWrongAnswerAndOpensTheStoreOnTheRightOne()
+	{
+		ParentalControl gate = Scenes.OpenGate(menus);
+		Scenes.Type(gate, "98765");
+		Assert.Equal("987", gate.lb.text);
+		gate.CheckAnswerStore();
+		Assert.True(gate.failed_label.gameObject.activeSelf);
+		FrameLoop.Run(1.1f);
+		Assert.Null(Find<ParentalControl>());
+		Assert.False(GameManager.Instance.isPaused);
+
+		gate = Scenes.OpenGate(menus);
+		Assert.Equal("", gate.lb.text);
+		Assert.NotSame(Template().lb, gate.lb);
+		Assert.Same(gate.transform, gate.lb.transform.parent);
+		Scenes.Type(gate, Scenes.Answer(gate));
+		Assert.Equal(Scenes.Answer(gate), gate.lb.text);
+		gate.CheckAnswerStore();
+		FrameLoop.Run(1.1f);
+		Assert.Null(Find<ParentalControl>());
+		Assert.NotNull(Find<Store>());
+		Assert.True(GameManager.Instance.isPaused);
+		Assert.Equal("", Template().lb.text);
+	}
+
+	[Fact]
+	public void TheGateOpensTheMiniStoreOrIsCancelled()
+	{
+		ParentalControl gate = Scenes.OpenGate(menus);
+		Scenes.Type(gate, Scenes.Answer(gate));
+		gate.CheckAnswerMiniStore();
+		FrameLoop.Run(1.1f);
+		Assert.NotNull(Find<MiniStore>());
+		Scenes.OpenGate(menus).CancelBtnCallBack();
+		FrameLoop.Run(Time.deltaTime);
+		Assert.Null(Find<ParentalControl>());
+		Assert.NotNull(Find<MiniStore>());
+		Assert.False(GameManager.Instance.isPaused);
+	}
+
+	[Fact]
+	public void BuyingEverythingAdds2000SavesTheUnlockAndClosesAfterTheFade()
+	{
+		Store store = Push<Store>(GameManager.GameState.Store);
+		store.BuyEverythingBtnCallBack();
+		Assert.Equal(2000, GameManager.Instance.player.score);
+		Assert.Equal("True", PlayerPrefs.GetString("isMakeUpSceneUnlocked"));
+		FrameLoop.Run(0.9f);
+		Assert.NotNull(Find<Store>());
+		FrameLoop.Run(0.2f);
+		Assert.Null(Find<Store>());
+	}
+
+	[Fact]
+	public void BuyingTheMakeupSceneAddsTheBundleAndFlagsEveryScene()
+	{
+		Push<Store>(GameManager.GameState.Store).BuyMackUpSceneBtnCallBack();
+		Assert.Equal(500, GameManager.Instance.player.score);
+		Assert.True(MakeupScene.isScoreUpdate && DressupScene.isScoreUpdate && LevelSelection.isScoreUpdate && SelectionScene.isScoreUpdate);
+	}
+
+	[Fact]
+	public void ACoinPackageIsAnsweredUnpaidAndCreditsNothing()
+	{
+		Push<Store>(GameManager.GameState.Store).BuyCoinsPackageTwoBtnCallBack();
+		Push<MiniStore>(GameManager.GameState.MiniStore).GetCoinsBtnCallBack();
+		Assert.Equal(0, GameManager.Instance.player.score);
+		Assert.Contains("purchase of 500 items answered unpaid", Log);
+		Assert.Contains("purchase of 100 items answered unpaid", Log);
+	}
+
+	[Fact]
+	public void TheMiniStoreOffersAVideoOnlyWhileOneIsLeft()
+	{
+		AdsManager ads = Scenes.BuildAds();
+		FrameLoop.Run(Time.deltaTime);
+		MiniStore mini = Push<MiniStore>(GameManager.GameState.MiniStore);
+		Assert.False(mini.watchAdBtn.activeSelf);
+		Assert.True(mini.getCoinsBtn.activeSelf);
+		mini.WatchVideoAdCallBack();
+		Assert.Equal(eGameStates.NONE, AdsManager.gameState);
+		FrameLoop.Run(1.1f);
+		Assert.Null(Find<MiniStore>());
+
+		PlayerPrefs.SetInt("VAIndex", 1);
+		mini = Push<MiniStore>(GameManager.GameState.MiniStore);
+		Assert.True(mini.watchAdBtn.activeSelf);
+		mini.WatchVideoAdCallBack();
+		Assert.Equal(eGameStates.INCENTIVIZED, AdsManager.gameState);
+	}
+
+	[Fact]
+	public void TheMiniMakeUpStoreRewardsAVideoWhileOneIsLeft()
+	{
+		PlayerPrefs.SetInt("VAIndex", 2);
+		MiniMakeUpStore store = Push<MiniMakeUpStore>(GameManager.GameState.MiniMakeUpStore);
+		Assert.True(store.watchAdBtn.activeSelf);
+		store.WatchVideoAdCallBack();
+		Assert.Equal(1000, GameManager.Instance.player.score);
+		Assert.Equal(1, PlayerPrefs.GetInt("VAIndex"));
+		Assert.Equal("True", PlayerPrefs.GetString("isVideoWatchedForMakeUp"));
+		FrameLoop.Run(1.1f);
+		Assert.Null(Find<MiniMakeUpStore>());
+		Assert.NotNull(Find<LevelSelection>());
+
+		PlayerPrefs.SetInt("VAIndex", 0);
+		store = Push<MiniMakeUpStore>(GameManager.GameState.MiniMakeUpStore);
+		Assert.False(store.watchAdBtn.activeSelf);
+		store.WatchVideoAdCallBack();
+		Assert.Equal(1000, GameManager.Instance.player.score);
+		Assert.Equal("False", PlayerPrefs.GetString("isVideoWatchedForMakeUp"));
+	}
+
+	[Fact]
+	public void UnlockingTheMakeupAdds1000AndReturnsToLevelSelection()
+	{
+		Push<MiniMakeUpStore>(GameManager.GameState.MiniMakeUpStore).UnlockMakeUpBtnCallBack();
+		Assert.Equal(1000, GameManager.Instance.player.score);
+		Assert.Equal("True", PlayerPrefs.GetString("isMakeUpSceneUnlocked"));
+		FrameLoop.Run(1.1f);
+		Assert.NotNull(Find<LevelSelection>());
+		Assert.False(GameManager.Instance.isPaused);
+	}
+
+	[Fact]
+	public void TheExitPopupPausesUntilNoAndQuitsOnYes()
+	{
+		ExitPopUp popup = Push<ExitPopUp>(GameManager.GameState.ExitPopUp);
+		menus.isBackBtnPressed = true;
+		Assert.True(GameManager.Instance.isPaused);
+		popup.ExitPopUpNoBtnCallback();
+		Assert.False(GameManager.Instance.isPaused || menus.isBackBtnPressed);
+		FrameLoop.Run(Time.deltaTime);
+		Assert.Null(Find<ExitPopUp>());
+		Push<ExitPopUp>(GameManager.GameState.ExitPopUp).ExitPopUpYesBtnCallback();
+		Assert.Contains("Application quits", Log);
+		Scenes.Make<EndScreen>("EndScreen", null).NextButtonPressed();
+		Assert.Contains("Next Pressed", Log);
+	}
+
+	[Fact]
+	public void AStateWithoutAMenuOpensNothingAndPoppingNothingIsHarmless()
+	{
+		menus.menus = new BaseMenu[0];
+		menus.PushMenu(GameManager.GameState.Store);
+		menus.PopMenu();
+		FrameLoop.Run(Time.deltaTime);
+		Assert.Null(Find<BaseMenu>());
+		Assert.Contains("No menu for Store", Log);
+	}
+}
