@@ -48,7 +48,7 @@ public static class Program
 		scene.NextBtnCallBack(salon.scissor, salon.comb, salon.nextCutting);
 		FrameLoop.Run(0.1f);
 		Show("saved: isHairCoinsEnabled=" + PlayerPrefs.GetString("isHairCoinsEnabled") + ", CoinCollectValue=" + PlayerPrefs.GetInt("CoinCollectValue") + ", Scene_2=" + PlayerPrefs.GetString("Scene_2"));
-		Show("level selection open: " + (Object.FindObjectOfType(typeof(LevelSelection)) != null));
+		Show("level selection open: " + (Scenes.Find<LevelSelection>() != null));
 		Object.Destroy(scene.gameObject);
 	}
 
@@ -68,7 +68,7 @@ public static class Program
 		Show("question " + gate.expression_lb.text + ", typed " + gate.lb.text);
 		gate.CheckAnswerStore();
 		FrameLoop.Run(1.1f);
-		Show("failed shown, gate closed: " + (Object.FindObjectOfType(typeof(ParentalControl)) == null) + ", paused " + GameManager.Instance.isPaused);
+		Show("failed shown, gate closed: " + (Scenes.Find<ParentalControl>() == null) + ", paused " + GameManager.Instance.isPaused);
 
 		Step("Parental gate again: the right answer");
 		gate = Scenes.OpenGate(menus);
@@ -76,14 +76,14 @@ public static class Program
 		Show("question " + gate.expression_lb.text + ", typed " + gate.lb.text);
 		gate.CheckAnswerStore();
 		FrameLoop.Run(1.1f);
-		Store store = (Store)Object.FindObjectOfType(typeof(Store));
+		Store store = Scenes.Find<Store>();
 		Show("store open: " + (store != null));
 
 		Step("Store: buy everything");
 		int before = GameManager.Instance.player.score;
 		store.BuyEverythingBtnCallBack();
 		FrameLoop.Run(1.1f);
-		Show("score " + before + " -> " + GameManager.Instance.player.score + ", isMakeUpSceneUnlocked=" + PlayerPrefs.GetString("isMakeUpSceneUnlocked") + ", store closed: " + (Object.FindObjectOfType(typeof(Store)) == null));
+		Show("score " + before + " -> " + GameManager.Instance.player.score + ", isMakeUpSceneUnlocked=" + PlayerPrefs.GetString("isMakeUpSceneUnlocked") + ", store closed: " + (Scenes.Find<Store>() == null));
 	}
 
 	static T OpenThroughGate<T>(MenuManager menus, bool store) where T : BaseMenu
@@ -92,7 +92,7 @@ public static class Program
 		Scenes.Type(gate, Scenes.Answer(gate));
 		if (store) gate.CheckAnswerStore(); else gate.CheckAnswerMiniStore();
 		FrameLoop.Run(1.1f);
-		return (T)Object.FindObjectOfType(typeof(T));
+		return Scenes.Find<T>();
 	}
 
 	static void PlayStores(MenuManager menus)
@@ -117,14 +117,14 @@ public static class Program
 		mini.WatchVideoAdCallBack();
 		FrameLoop.Run(1.1f);
 		ads.HideBannerAd();
-		Show("ads state " + AdsManager.gameState + " after " + AdsManager.lastGameState + ", mini store closed: " + (Object.FindObjectOfType(typeof(MiniStore)) == null));
+		Show("ads state " + AdsManager.gameState + " after " + AdsManager.lastGameState + ", mini store closed: " + (Scenes.Find<MiniStore>() == null));
 
 		Step("Mini makeup store: unlock the makeup");
 		menus.PushMenu(GameManager.GameState.MiniMakeUpStore);
 		FrameLoop.Run(Time.deltaTime);
-		((MiniMakeUpStore)Object.FindObjectOfType(typeof(MiniMakeUpStore))).UnlockMakeUpBtnCallBack();
+		Scenes.Find<MiniMakeUpStore>().UnlockMakeUpBtnCallBack();
 		FrameLoop.Run(1.1f);
-		Show("score " + GameManager.Instance.player.score + ", level selection open again: " + (Object.FindObjectOfType(typeof(LevelSelection)) != null));
+		Show("score " + GameManager.Instance.player.score + ", level selection open again: " + (Scenes.Find<LevelSelection>() != null));
 	}
 
 	static void PlayTheRest(MenuManager menus)
@@ -156,11 +156,11 @@ public static class Program
 		menus.PushMenu(GameManager.GameState.ExitPopUp);
 		FrameLoop.Run(Time.deltaTime);
 		Show("paused: " + GameManager.Instance.isPaused);
-		((ExitPopUp)Object.FindObjectOfType(typeof(ExitPopUp))).ExitPopUpNoBtnCallback();
+		Scenes.Find<ExitPopUp>().ExitPopUpNoBtnCallback();
 		Show("paused: " + GameManager.Instance.isPaused);
 		menus.PushMenu(GameManager.GameState.ExitPopUp);
 		FrameLoop.Run(Time.deltaTime);
-		((ExitPopUp)Object.FindObjectOfType(typeof(ExitPopUp))).ExitPopUpYesBtnCallback();
+		Scenes.Find<ExitPopUp>().ExitPopUpYesBtnCallback();
 		Scenes.Make<EndScreen>("EndScreen", null).NextButtonPressed();
 
 		Step("Privacy policy: first start, its button, its toggle, its link");

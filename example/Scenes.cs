@@ -31,6 +31,12 @@ public static class Scenes
 		return Make<Collider>(name, parent).gameObject;
 	}
 
+	/// <summary>The first active object of that type in the scene, or null.</summary>
+	public static T Find<T>() where T : Object
+	{
+		return (T)Object.FindObjectOfType(typeof(T));
+	}
+
 	public static T Disabled<T>(T behaviour) where T : Behaviour
 	{
 		behaviour.enabled = false;
@@ -115,7 +121,7 @@ public static class Scenes
 		GameManager.Instance.isPaused = true;
 		menus.PushMenu(GameManager.GameState.ParentalControl);
 		FrameLoop.Run(Time.deltaTime);
-		return (ParentalControl)Object.FindObjectOfType(typeof(ParentalControl));
+		return Find<ParentalControl>();
 	}
 
 	public static void Type(ParentalControl gate, string digits)

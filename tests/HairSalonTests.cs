@@ -47,7 +47,7 @@ public class HairSalonTests : SceneTest
 		FrameLoop.Run(Time.deltaTime);
 		Assert.Equal("True", PlayerPrefs.GetString("isHairCoinsEnabled"));
 		Assert.Equal("False", PlayerPrefs.GetString("Scene_2"));
-		Assert.NotNull(Find<LevelSelection>());
+		Assert.NotNull(Scenes.Find<LevelSelection>());
 		Assert.DoesNotContain("Error", Log);
 	}
 

@@ -14,7 +14,7 @@ public class MenuTests : SceneTest
 	{
 		menus.PushMenu(state);
 		FrameLoop.Run(Time.deltaTime);
-		return Find<T>();
+		return Scenes.Find<T>();
 	}
 
 	ParentalControl Template()
@@ -31,7 +31,7 @@ public class MenuTests : SceneTest
 		gate.CheckAnswerStore();
 		Assert.True(gate.failed_label.gameObject.activeSelf);
 		FrameLoop.Run(1.1f);
-		Assert.Null(Find<ParentalControl>());
+		Assert.Null(Scenes.Find<ParentalControl>());
 		Assert.False(GameManager.Instance.isPaused);
 
 		gate = Scenes.OpenGate(menus);
@@ -42,8 +42,8 @@ public class MenuTests : SceneTest
 		Assert.Equal(Scenes.Answer(gate), gate.lb.text);
 		gate.CheckAnswerStore();
 		FrameLoop.Run(1.1f);
-		Assert.Null(Find<ParentalControl>());
-		Assert.NotNull(Find<Store>());
+		Assert.Null(Scenes.Find<ParentalControl>());
+		Assert.NotNull(Scenes.Find<Store>());
 		Assert.True(GameManager.Instance.isPaused);
 		Assert.Equal("", Template().lb.text);
 	}
@@ -55,11 +55,11 @@ public class MenuTests : SceneTest
 		Scenes.Type(gate, Scenes.Answer(gate));
 		gate.CheckAnswerMiniStore();
 		FrameLoop.Run(1.1f);
-		Assert.NotNull(Find<MiniStore>());
+		Assert.NotNull(Scenes.Find<MiniStore>());
 		Scenes.OpenGate(menus).CancelBtnCallBack();
 		FrameLoop.Run(Time.deltaTime);
-		Assert.Null(Find<ParentalControl>());
-		Assert.NotNull(Find<MiniStore>());
+		Assert.Null(Scenes.Find<ParentalControl>());
+		Assert.NotNull(Scenes.Find<MiniStore>());
 		Assert.False(GameManager.Instance.isPaused);
 	}
 
@@ -71,9 +71,9 @@ public class MenuTests : SceneTest
 		Assert.Equal(2000, GameManager.Instance.player.score);
 		Assert.Equal("True", PlayerPrefs.GetString("isMakeUpSceneUnlocked"));
 		FrameLoop.Run(0.9f);
-		Assert.NotNull(Find<Store>());
+		Assert.NotNull(Scenes.Find<Store>());
 		FrameLoop.Run(0.2f);
-		Assert.Null(Find<Store>());
+		Assert.Null(Scenes.Find<Store>());
 	}
 
 	[Fact]
@@ -105,7 +105,7 @@ public class MenuTests : SceneTest
 		mini.WatchVideoAdCallBack();
 		Assert.Equal(eGameStates.NONE, AdsManager.gameState);
 		FrameLoop.Run(1.1f);
-		Assert.Null(Find<MiniStore>());
+		Assert.Null(Scenes.Find<MiniStore>());
 
 		PlayerPrefs.SetInt("VAIndex", 1);
 		mini = Push<MiniStore>(GameManager.GameState.MiniStore);
@@ -125,8 +125,8 @@ public class MenuTests : SceneTest
 		Assert.Equal(1, PlayerPrefs.GetInt("VAIndex"));
 		Assert.Equal("True", PlayerPrefs.GetString("isVideoWatchedForMakeUp"));
 		FrameLoop.Run(1.1f);
-		Assert.Null(Find<MiniMakeUpStore>());
-		Assert.NotNull(Find<LevelSelection>());
+		Assert.Null(Scenes.Find<MiniMakeUpStore>());
+		Assert.NotNull(Scenes.Find<LevelSelection>());
 
 		PlayerPrefs.SetInt("VAIndex", 0);
 		store = Push<MiniMakeUpStore>(GameManager.GameState.MiniMakeUpStore);
@@ -143,7 +143,7 @@ public class MenuTests : SceneTest
 		Assert.Equal(1000, GameManager.Instance.player.score);
 		Assert.Equal("True", PlayerPrefs.GetString("isMakeUpSceneUnlocked"));
 		FrameLoop.Run(1.1f);
-		Assert.NotNull(Find<LevelSelection>());
+		Assert.NotNull(Scenes.Find<LevelSelection>());
 		Assert.False(GameManager.Instance.isPaused);
 	}
 
@@ -156,7 +156,7 @@ public class MenuTests : SceneTest
 		popup.ExitPopUpNoBtnCallback();
 		Assert.False(GameManager.Instance.isPaused || menus.isBackBtnPressed);
 		FrameLoop.Run(Time.deltaTime);
-		Assert.Null(Find<ExitPopUp>());
+		Assert.Null(Scenes.Find<ExitPopUp>());
 		Push<ExitPopUp>(GameManager.GameState.ExitPopUp).ExitPopUpYesBtnCallback();
 		Assert.Contains("Application quits", Log);
 		Scenes.Make<EndScreen>("EndScreen", null).NextButtonPressed();
@@ -170,7 +170,7 @@ public class MenuTests : SceneTest
 		menus.PushMenu(GameManager.GameState.Store);
 		menus.PopMenu();
 		FrameLoop.Run(Time.deltaTime);
-		Assert.Null(Find<BaseMenu>());
+		Assert.Null(Scenes.Find<BaseMenu>());
 		Assert.Contains("No menu for Store", Log);
 	}
 }

@@ -24,11 +24,6 @@ public abstract class SceneTest : IDisposable
 		Console.SetOut(output);
 	}
 
-	protected static T Find<T>() where T : UnityEngine.Object
-	{
-		return (T)UnityEngine.Object.FindObjectOfType(typeof(T));
-	}
-
 	protected static float Alpha(GameObject item)
 	{
 		return item.GetComponent<UIWidget>().alpha;
