@@ -15,6 +15,7 @@ public class ScissorController : MonoBehaviour {
         if (end_flags[0] & end_flags[1] & end_flags[2])
         {
             SendCallBack();
+            end_flags = new bool[3];
         }
     }
     void OnTriggerEnter(Collider col)

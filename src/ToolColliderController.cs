@@ -79,12 +79,14 @@ public class ToolColliderController : MonoBehaviour {
 	void CheckImageOpacity()
 	{
 		for (int a = 0; a < image_for_fadeout.Length; a++) {
+			bool notified = !collider_name [a].collider.enabled;
 			if (image_for_fadeout [a] != null) {
 				if (image_for_fadeout [a].GetComponent<UISprite> ().alpha <= 0) {
 					callbackFlag++;
 
 					collider_name [a].collider.enabled = false;
-					obj_for_callback.SendMessage ("ImageFadeOutCallback",a, SendMessageOptions.RequireReceiver);
+					if (!notified)
+						obj_for_callback.SendMessage ("ImageFadeOutCallback",a, SendMessageOptions.RequireReceiver);
 				} else {
 					callbackFlag--;
 				}
@@ -94,7 +96,8 @@ public class ToolColliderController : MonoBehaviour {
 					callbackFlag_fadein ++;
 
 					collider_name [a].collider.enabled = false;
-					obj_for_callback.SendMessage ("ImageFadeInCallback",a, SendMessageOptions.RequireReceiver);
+					if (!notified)
+						obj_for_callback.SendMessage ("ImageFadeInCallback",a, SendMessageOptions.RequireReceiver);
 				} else {
 					callbackFlag_fadein--;
 				}

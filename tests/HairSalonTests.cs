@@ -111,6 +111,10 @@ public class HairSalonTests : SceneTest
 		Assert.True(scene.character_wet.activeSelf);
 		Scenes.Rub(salon.scissorTool, salon.cuts[1], 1);
 		Assert.False(scene.character_wet.activeSelf);
+		// The finish is reported once, not again on every later frame.
+		scene.character_wet.SetActive(true);
+		FrameLoop.Run(0.5f);
+		Assert.True(scene.character_wet.activeSelf);
 	}
 
 	[Fact]
