@@ -16,6 +16,7 @@ public static class Program
 		MenuManager menus = Scenes.BuildMenus();
 		PlayHairSalon(menus);
 		PlayParentalGateAndStore(menus);
+		PlayStores(menus);
 		PlayTheRest(menus);
 	}
 
@@ -129,8 +130,6 @@ public static class Program
 
 	static void PlayTheRest(MenuManager menus)
 	{
-		PlayStores(menus);
-
 		Step("Makeup: the blush is not selected, then the lipstick is rubbed on");
 		ToolScript blush;
 		ToolScript lipstick = Scenes.BuildMakeup(out blush);
@@ -189,12 +188,8 @@ public static class Program
 		Show("particles emitting: " + cart.cart_particle.particleEmitter.emit + ", texture " + texture.mainTexture.name + ", depth " + texture.depth);
 
 		Step("Tween sequence and render queue");
-		TweenSequenceManager sequence = Scenes.Make<TweenSequenceManager>("celebration", null);
-		sequence.tweensList = new UITweener[] { Scenes.Disabled(sequence.gameObject.AddComponent<TweenScale>()), Scenes.Disabled(sequence.gameObject.AddComponent<TweenPosition>()) };
-		sequence.callbackName = "callbackTest";
-		SetRenderQueue queue = Scenes.Make<SetRenderQueue>("sparkles", null);
-		queue.renderQueue = 3100;
-		queue.gameObject.AddComponent<Renderer>().sharedMaterial = new Material("sparkle");
+		Scenes.BuildSequence();
+		SetRenderQueue queue = Scenes.BuildRenderQueue();
 		FrameLoop.Run(2.1f);
 		Show("sparkles drawn in queue " + queue.renderer.material.renderQueue);
 

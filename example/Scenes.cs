@@ -272,6 +272,23 @@ public static class Scenes
 		return cart;
 	}
 
+	/// <summary>Two tweens, scale then position, played in turn; then the sequence sends its message.</summary>
+	public static TweenSequenceManager BuildSequence()
+	{
+		TweenSequenceManager sequence = Make<TweenSequenceManager>("celebration", null);
+		sequence.tweensList = new UITweener[] { Disabled(sequence.gameObject.AddComponent<TweenScale>()), Disabled(sequence.gameObject.AddComponent<TweenPosition>()) };
+		sequence.callbackName = "callbackTest";
+		return sequence;
+	}
+
+	public static SetRenderQueue BuildRenderQueue()
+	{
+		SetRenderQueue queue = Make<SetRenderQueue>("sparkles", null);
+		queue.renderQueue = 3100;
+		queue.gameObject.AddComponent<Renderer>().sharedMaterial = new Material("sparkle");
+		return queue;
+	}
+
 	public class HairSalon
 	{
 		public HairScene scene;

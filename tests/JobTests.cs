@@ -83,11 +83,8 @@ public class JobTests : SceneTest
 	[Fact]
 	public void TweensPlayOneAfterAnotherThenTheSequenceSendsItsMessage()
 	{
-		TweenSequenceManager sequence = Scenes.Make<TweenSequenceManager>("celebration", null);
-		TweenScale grow = Scenes.Disabled(sequence.gameObject.AddComponent<TweenScale>());
-		TweenPosition move = Scenes.Disabled(sequence.gameObject.AddComponent<TweenPosition>());
-		sequence.tweensList = new UITweener[] { grow, move };
-		sequence.callbackName = "callbackTest";
+		TweenSequenceManager sequence = Scenes.BuildSequence();
+		UITweener grow = sequence.tweensList[0], move = sequence.tweensList[1];
 		FrameLoop.Run(0.5f);
 		Assert.True(grow.enabled);
 		Assert.False(move.enabled);
@@ -101,9 +98,8 @@ public class JobTests : SceneTest
 	[Fact]
 	public void TheRenderQueueIsSetOnACopyOfTheMaterial()
 	{
-		SetRenderQueue queue = Scenes.Make<SetRenderQueue>("sparkles", null);
-		queue.renderQueue = 3100;
-		Material shared = queue.gameObject.AddComponent<Renderer>().sharedMaterial = new Material("sparkle");
+		SetRenderQueue queue = Scenes.BuildRenderQueue();
+		Material shared = queue.renderer.sharedMaterial;
 		FrameLoop.Run(Time.deltaTime);
 		Assert.Equal(3100, queue.renderer.material.renderQueue);
 		Assert.Equal(0, shared.renderQueue);
