@@ -15,8 +15,7 @@ public class TweenSequenceManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		for(int i = 0;i<tweensList.Length;i++){
-			UITweener tween = tweensList[i] as UITweener;
-			tween.AddOnFinished(new EventDelegate.Callback(callback));
+			tweensList[i].AddOnFinished(new EventDelegate.Callback(callback));
 		}
 		Debug.Log("TOTAL TWEENS: "+tweensList.Length);
 		// Starts the first tween. A callbackName of "null" sends no message when the sequence
@@ -31,7 +30,7 @@ public class TweenSequenceManager : MonoBehaviour {
 	
 	public void callback(){
 		if(currentIndex < tweensList.Length){
-			UITweener tween = tweensList[currentIndex] as UITweener;
+			UITweener tween = tweensList[currentIndex];
 			currentIndex++;
 			tween.Play();
 			Debug.Log("Play Tween");
