@@ -84,7 +84,7 @@ public class ToolScript : MonoBehaviour
 
         {
 
-            Debug.Log("" + collider.name);
+            Debug.Log(collider.name);
 
             scene.StartToolRubSound();
 
@@ -129,8 +129,7 @@ public class ToolScript : MonoBehaviour
                     {
                         for (int i = 0; i < FadeInItemsList.Length; i++)
                         {
-                            GameObject o = FadeInItemsList[i];
-                            o.GetComponent<UISprite>().alpha = 1f;
+                            FadeInItemsList[i].GetComponent<UISprite>().alpha = 1f;
                         }
                     }
 
@@ -138,8 +137,7 @@ public class ToolScript : MonoBehaviour
                     {
                         for (int i = 0; i < FadeOutItemsList.Length; i++)
                         {
-                            GameObject o = FadeOutItemsList[i];
-                            o.GetComponent<UISprite>().alpha = 0f;
+                            FadeOutItemsList[i].GetComponent<UISprite>().alpha = 0f;
                         }
                     }
 
@@ -157,8 +155,7 @@ public class ToolScript : MonoBehaviour
                     {
                         for (int i = 0; i < FadeInItemsList.Length; i++)
                         {
-                            GameObject o = FadeInItemsList[i];
-                            scene.showItem(o);
+                            scene.showItem(FadeInItemsList[i]);
                         }
                     }
 
@@ -166,8 +163,7 @@ public class ToolScript : MonoBehaviour
                     {
                         for (int i = 0; i < FadeOutItemsList.Length; i++)
                         {
-                            GameObject o = FadeOutItemsList[i];
-                            scene.hideItem(o);
+                            scene.hideItem(FadeOutItemsList[i]);
                         }
                     }
 
@@ -187,16 +183,14 @@ public class ToolScript : MonoBehaviour
                     {
                         for (int i = 0; i < FadeInItemsList.Length; i++)
                         {
-                            GameObject o = FadeInItemsList[i];
-                            o.GetComponent<UISprite>().alpha = 1f;
+                            FadeInItemsList[i].GetComponent<UISprite>().alpha = 1f;
                         }
                     }
                     if (FadeOutItemsList != null)
                     {
                         for (int i = 0; i < FadeOutItemsList.Length; i++)
                         {
-                            GameObject o = FadeOutItemsList[i];
-                            o.GetComponent<UISprite>().alpha = 0f;
+                            FadeOutItemsList[i].GetComponent<UISprite>().alpha = 0f;
                         }
                     }
 
@@ -214,16 +208,14 @@ public class ToolScript : MonoBehaviour
                     {
                         for (int i = 0; i < FadeInItemsList.Length; i++)
                         {
-                            GameObject o = FadeInItemsList[i];
-                            scene.showItem(o);
+                            scene.showItem(FadeInItemsList[i]);
                         }
                     }
                     if (FadeOutItemsList != null)
                     {
                         for (int i = 0; i < FadeOutItemsList.Length; i++)
                         {
-                            GameObject o = FadeOutItemsList[i];
-                            scene.hideItem(o);
+                            scene.hideItem(FadeOutItemsList[i]);
                         }
                     }
                     if (scene.prorgressBar != null)
