@@ -122,7 +122,7 @@ public class HairScene : BaseMenu {
         // A fresh copy per cut, placed under the template's parent so its local coordinates match
         // the template.
         hair_particle = Instantiate(hair_cut_particle[randomIndex], hair_cut_particle[randomIndex].transform.localPosition,hair_cut_particle[randomIndex].transform.localRotation) as GameObject;
-        hair_particle.transform.parent = hair_cut_particle[randomIndex].transform.parent.transform;
+        hair_particle.transform.parent = hair_cut_particle[randomIndex].transform.parent;
         hair_particle.transform.localScale = Vector3.one;
         hair_particle.GetComponent<UISprite>().alpha = 1f;
         hair_particle.GetComponent<Rigidbody>().useGravity = true;
@@ -232,12 +232,12 @@ public class HairScene : BaseMenu {
     /// </summary>
     void showBlinkImage()
     {
-        blinkEye.gameObject.SetActive(true);
+        blinkEye.SetActive(true);
         Invoke("hideBlinkImage", 0.2f);
     }
     void hideBlinkImage()
     {
-        blinkEye.gameObject.SetActive(false);
+        blinkEye.SetActive(false);
         Invoke("showBlinkImage", 3.0f);
        
     }
