@@ -14,8 +14,8 @@ public class NavigationManager {
 	/// The scene is requested by name first, and the GameManager singleton's state is changed
 	/// afterwards in the same call.
 	/// </summary>
-	public void SwitchSceneAndState(string sceneName, GameManager.GameState g) {
+	public void SwitchSceneAndState(string sceneName, GameManager.GameState state) {
 		Application.LoadLevel(sceneName);
-		Singleton<GameManager>.Instance.ChangeGameStateTo(g);
+		Singleton<GameManager>.Instance.ChangeGameStateTo(state);
 	}
 }
