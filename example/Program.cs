@@ -121,9 +121,7 @@ public static class Program
 		Show("ads state " + AdsManager.gameState + " after " + AdsManager.lastGameState + ", mini store closed: " + (Scenes.Find<MiniStore>() == null));
 
 		Step("Mini makeup store: unlock the makeup");
-		menus.PushMenu(GameManager.GameState.MiniMakeUpStore);
-		FrameLoop.Run(Time.deltaTime);
-		Scenes.Find<MiniMakeUpStore>().UnlockMakeUpBtnCallBack();
+		Scenes.Push<MiniMakeUpStore>(menus, GameManager.GameState.MiniMakeUpStore).UnlockMakeUpBtnCallBack();
 		FrameLoop.Run(1.1f);
 		Show("score " + GameManager.Instance.player.score + ", level selection open again: " + (Scenes.Find<LevelSelection>() != null));
 	}
@@ -152,14 +150,11 @@ public static class Program
 		Show("eyes window at " + tab.activeWindow.transform.localPosition + ", sticks emitting: " + tab.sticks_particles[0].particleEmitter.emit);
 
 		Step("Exit popup: No, then Yes; the end screen's next button");
-		menus.PushMenu(GameManager.GameState.ExitPopUp);
-		FrameLoop.Run(Time.deltaTime);
+		ExitPopUp exitPopUp = Scenes.Push<ExitPopUp>(menus, GameManager.GameState.ExitPopUp);
 		Show("paused: " + GameManager.Instance.isPaused);
-		Scenes.Find<ExitPopUp>().ExitPopUpNoBtnCallback();
+		exitPopUp.ExitPopUpNoBtnCallback();
 		Show("paused: " + GameManager.Instance.isPaused);
-		menus.PushMenu(GameManager.GameState.ExitPopUp);
-		FrameLoop.Run(Time.deltaTime);
-		Scenes.Find<ExitPopUp>().ExitPopUpYesBtnCallback();
+		Scenes.Push<ExitPopUp>(menus, GameManager.GameState.ExitPopUp).ExitPopUpYesBtnCallback();
 		Scenes.Make<EndScreen>("EndScreen", null).NextButtonPressed();
 
 		Step("Privacy policy: first start, its button, its toggle, its link");

@@ -115,13 +115,19 @@ public static class Scenes
 			salon.scene.ScissorPressCallBack, salon.scene.ScissorReleaseCallBack, afterEach);
 	}
 
+	/// <summary>Opens the menu for that state and runs a frame, so its Start has run.</summary>
+	public static T Push<T>(MenuManager menus, GameManager.GameState state) where T : BaseMenu
+	{
+		menus.PushMenu(state);
+		FrameLoop.Run(Time.deltaTime);
+		return Find<T>();
+	}
+
 	/// <summary>The level selection's store button: pauses and opens the parental gate.</summary>
 	public static ParentalControl OpenGate(MenuManager menus)
 	{
 		GameManager.Instance.isPaused = true;
-		menus.PushMenu(GameManager.GameState.ParentalControl);
-		FrameLoop.Run(Time.deltaTime);
-		return Find<ParentalControl>();
+		return Push<ParentalControl>(menus, GameManager.GameState.ParentalControl);
 	}
 
 	public static void Type(ParentalControl gate, string digits)

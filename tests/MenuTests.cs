@@ -10,13 +10,6 @@ public class MenuTests : SceneTest
 		menus = Scenes.BuildMenus();
 	}
 
-	T Push<T>(GameManager.GameState state) where T : BaseMenu
-	{
-		menus.PushMenu(state);
-		FrameLoop.Run(Time.deltaTime);
-		return Scenes.Find<T>();
-	}
-
 	ParentalControl Template()
 	{
 		return (ParentalControl)menus.menus[2];
@@ -66,7 +59,7 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void BuyingEverythingAdds2000SavesTheUnlockAndClosesAfterTheFade()
 	{
-		Store store = Push<Store>(GameManager.GameState.Store);
+		Store store = Scenes.Push<Store>(menus, GameManager.GameState.Store);
 		store.BuyEverythingBtnCallBack();
 		Assert.Equal(2000, GameManager.Instance.player.score);
 		Assert.Equal("True", PlayerPrefs.GetString("isMakeUpSceneUnlocked"));
@@ -79,7 +72,7 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void BuyingTheMakeupSceneAddsTheBundleAndFlagsEveryScene()
 	{
-		Push<Store>(GameManager.GameState.Store).BuyMackUpSceneBtnCallBack();
+		Scenes.Push<Store>(menus, GameManager.GameState.Store).BuyMackUpSceneBtnCallBack();
 		Assert.Equal(500, GameManager.Instance.player.score);
 		Assert.True(MakeupScene.isScoreUpdate && DressupScene.isScoreUpdate && LevelSelection.isScoreUpdate && SelectionScene.isScoreUpdate);
 	}
@@ -87,8 +80,8 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void ACoinPackageIsAnsweredUnpaidAndCreditsNothing()
 	{
-		Push<Store>(GameManager.GameState.Store).BuyCoinsPackageTwoBtnCallBack();
-		Push<MiniStore>(GameManager.GameState.MiniStore).GetCoinsBtnCallBack();
+		Scenes.Push<Store>(menus, GameManager.GameState.Store).BuyCoinsPackageTwoBtnCallBack();
+		Scenes.Push<MiniStore>(menus, GameManager.GameState.MiniStore).GetCoinsBtnCallBack();
 		Assert.Equal(0, GameManager.Instance.player.score);
 		Assert.Contains("purchase of 500 items answered unpaid", Log);
 		Assert.Contains("purchase of 100 items answered unpaid", Log);
@@ -99,7 +92,7 @@ public class MenuTests : SceneTest
 	{
 		AdsManager ads = Scenes.BuildAds();
 		FrameLoop.Run(Time.deltaTime);
-		MiniStore mini = Push<MiniStore>(GameManager.GameState.MiniStore);
+		MiniStore mini = Scenes.Push<MiniStore>(menus, GameManager.GameState.MiniStore);
 		Assert.False(mini.watchAdBtn.activeSelf);
 		Assert.True(mini.getCoinsBtn.activeSelf);
 		mini.WatchVideoAdCallBack();
@@ -108,7 +101,7 @@ public class MenuTests : SceneTest
 		Assert.Null(Scenes.Find<MiniStore>());
 
 		PlayerPrefs.SetInt("VAIndex", 1);
-		mini = Push<MiniStore>(GameManager.GameState.MiniStore);
+		mini = Scenes.Push<MiniStore>(menus, GameManager.GameState.MiniStore);
 		Assert.True(mini.watchAdBtn.activeSelf);
 		mini.WatchVideoAdCallBack();
 		Assert.Equal(eGameStates.INCENTIVIZED, AdsManager.gameState);
@@ -118,7 +111,7 @@ public class MenuTests : SceneTest
 	public void TheMiniMakeUpStoreRewardsAVideoWhileOneIsLeft()
 	{
 		PlayerPrefs.SetInt("VAIndex", 2);
-		MiniMakeUpStore store = Push<MiniMakeUpStore>(GameManager.GameState.MiniMakeUpStore);
+		MiniMakeUpStore store = Scenes.Push<MiniMakeUpStore>(menus, GameManager.GameState.MiniMakeUpStore);
 		Assert.True(store.watchAdBtn.activeSelf);
 		store.WatchVideoAdCallBack();
 		Assert.Equal(1000, GameManager.Instance.player.score);
@@ -129,7 +122,7 @@ public class MenuTests : SceneTest
 		Assert.NotNull(Scenes.Find<LevelSelection>());
 
 		PlayerPrefs.SetInt("VAIndex", 0);
-		store = Push<MiniMakeUpStore>(GameManager.GameState.MiniMakeUpStore);
+		store = Scenes.Push<MiniMakeUpStore>(menus, GameManager.GameState.MiniMakeUpStore);
 		Assert.False(store.watchAdBtn.activeSelf);
 		store.WatchVideoAdCallBack();
 		Assert.Equal(1000, GameManager.Instance.player.score);
@@ -139,7 +132,7 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void UnlockingTheMakeupAdds1000AndReturnsToLevelSelection()
 	{
-		Push<MiniMakeUpStore>(GameManager.GameState.MiniMakeUpStore).UnlockMakeUpBtnCallBack();
+		Scenes.Push<MiniMakeUpStore>(menus, GameManager.GameState.MiniMakeUpStore).UnlockMakeUpBtnCallBack();
 		Assert.Equal(1000, GameManager.Instance.player.score);
 		Assert.Equal("True", PlayerPrefs.GetString("isMakeUpSceneUnlocked"));
 		FrameLoop.Run(1.1f);
@@ -150,14 +143,14 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void TheExitPopupPausesUntilNoAndQuitsOnYes()
 	{
-		ExitPopUp popup = Push<ExitPopUp>(GameManager.GameState.ExitPopUp);
+		ExitPopUp popup = Scenes.Push<ExitPopUp>(menus, GameManager.GameState.ExitPopUp);
 		menus.isBackBtnPressed = true;
 		Assert.True(GameManager.Instance.isPaused);
 		popup.ExitPopUpNoBtnCallback();
 		Assert.False(GameManager.Instance.isPaused || menus.isBackBtnPressed);
 		FrameLoop.Run(Time.deltaTime);
 		Assert.Null(Scenes.Find<ExitPopUp>());
-		Push<ExitPopUp>(GameManager.GameState.ExitPopUp).ExitPopUpYesBtnCallback();
+		Scenes.Push<ExitPopUp>(menus, GameManager.GameState.ExitPopUp).ExitPopUpYesBtnCallback();
 		Assert.Contains("Application quits", Log);
 		Scenes.Make<EndScreen>("EndScreen", null).NextButtonPressed();
 		Assert.Contains("Next Pressed", Log);
